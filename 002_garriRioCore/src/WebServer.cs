@@ -1,7 +1,7 @@
 using log4net;
 using Newtonsoft.Json;
 using RestSharp;
-using RestSharp.Contrib;
+using RestSharp.Authenticators;
 using SQLiteWrapper;
 using garriRio.Utils;
 using System;
@@ -15,6 +15,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Web;
 using System.Timers;
 using WSManager;
 using Timer = System.Timers.Timer;
@@ -1389,7 +1390,7 @@ namespace garriRio.Core
                     "'); SELECT Max(Id) from IOCalendars";
                 int id = 0;
                 Error error = DbWrapper.ExecuteScalar(query, out id);
-                if (error != Error.Success)
+                if (error != Error.NoError)
                 {
                     s_log.Debug("failed to add calendar  " + calendarName + " in DB");
                     return -1;
@@ -1573,7 +1574,7 @@ namespace garriRio.Core
 
                 DataSet ds;
                 Error error = DbWrapper.GetQueryResults(query, out ds);
-                if (error != Error.Success)
+                if (error != Error.NoError)
                 {
                     s_log.Debug("failed to get calendar from database");
                     return null;
@@ -1599,7 +1600,7 @@ namespace garriRio.Core
 
                 DataSet ds;
                 Error error = DbWrapper.GetQueryResults(query, out ds);
-                if (error != Error.Success)
+                if (error != Error.NoError)
                 {
                     s_log.Debug("failed to get calendar from database");
                     return null;
@@ -1630,7 +1631,7 @@ namespace garriRio.Core
 
                 string query = "CREATE TABLE IOCalendars ( 'Id' INTEGER, 'CalendarName' TEXT, PRIMARY KEY(Id) )";
                 Error error = DbWrapper.ExecuteQuery(query);
-                if (error != Error.Success)
+                if (error != Error.NoError)
                 {
                     s_log.Debug("failed to create IOCalendars table");
                     return false;
@@ -1638,7 +1639,7 @@ namespace garriRio.Core
 
                 query = "CREATE TABLE IOCalAssignments ( 'SiteId' INTEGER NOT NULL, 'CalendarId' INTEGER NOT NULL )";
                 error = DbWrapper.ExecuteQuery(query);
-                if (error != Error.Success)
+                if (error != Error.NoError)
                 {
                     s_log.Debug("failed to create IOCalAssignments table");
                     return false;
@@ -1668,7 +1669,7 @@ namespace garriRio.Core
                     string query = "insert into IOCalAssignments (SiteId, CalendarId) values('" + siteIdValue +
                         "','" + calendarIdValue + "')";
                     Error error = DbWrapper.ExecuteQuery(query);
-                    if (error != Error.Success)
+                    if (error != Error.NoError)
                     {
                         s_log.Debug("failed to assign calendar to site");
                         return false;
@@ -1682,7 +1683,7 @@ namespace garriRio.Core
                         //delete existing row
                         string query = "delete from IOCalAssignments where SiteId = " + siteIdValue + " AND CalendarId = " + oldCalendarId;
                         Error error = DbWrapper.ExecuteQuery(query);
-                        if (error != Error.Success)
+                        if (error != Error.NoError)
                         {
                             s_log.Debug("failed to assign calendar to site");
                             return false;
@@ -1693,7 +1694,7 @@ namespace garriRio.Core
                         string query = "update IOCalAssignments set CalendarId = " + calendarIdValue +
                            " where SiteId = " + siteIdValue + " AND CalendarId = " + oldCalendarId;
                         Error error = DbWrapper.ExecuteQuery(query);
-                        if (error != Error.Success)
+                        if (error != Error.NoError)
                         {
                             s_log.Debug("failed to assign calendar to site");
                             return false;
@@ -1795,7 +1796,7 @@ namespace garriRio.Core
                 string query = "DELETE from IOCalAssignments where SiteId='" + Convert.ToUInt32(siteId)
                 + "'AND CalendarId='" + Convert.ToUInt32(calendarId) + "'";
                 Error error = DbWrapper.ExecuteQuery(query);
-                if (error != Error.Success)
+                if (error != Error.NoError)
                 {
                     s_log.Debug("failed to unassign calendar from DB");
                     return false;
@@ -1820,7 +1821,7 @@ namespace garriRio.Core
                 var safeIds = string.Join(",", ids.Split(',').Select(i => Convert.ToUInt32(i)));
                 string query = "DELETE from IOCalendars where Id IN (" + safeIds + ")";
                 Error error = DbWrapper.ExecuteQuery(query);
-                if (error != Error.Success)
+                if (error != Error.NoError)
                 {
                     s_log.Debug("Failed to delete calendars from DB");
                     return false;
@@ -1846,14 +1847,14 @@ namespace garriRio.Core
 
             DataSet ds;
             Error error = DbWrapper.GetQueryResults(query, out ds);
-            if (error == Error.TableNotExist)
+            if (error == Error.NoCalendars)
             {
                 if (!AddCalendarsTables())
                 {
                     return false;
                 }
             }
-            else if (error != Error.Success)
+            else if (error != Error.NoError)
             {
                 s_log.Debug("failed to get all calendars from database");
                 return false;
@@ -1899,7 +1900,7 @@ namespace garriRio.Core
             string query = "select Id, CalendarName, SiteId from IOCalendars, IOCalAssignments where Id = CalendarId";
             DataSet ds;
             Error error = DbWrapper.GetQueryResults(query, out ds);
-            if (error != Error.Success)
+            if (error != Error.NoError)
             {
                 s_log.Debug("failed to load assigned calendars from database");
                 return false;
@@ -2121,7 +2122,7 @@ namespace garriRio.Core
                 "'); SELECT Max(Id) from IODevices";
             int deviceId = 0;
             Error error = DbWrapper.ExecuteScalar(query, out deviceId);
-            if (error != Error.Success)
+            if (error != Error.NoError)
             {
                 s_log.Debug("failed to add device to DB");
             }
@@ -2135,7 +2136,7 @@ namespace garriRio.Core
                       deviceId + "'); SELECT Max(Id) from IODevicePorts";
                 int portId = 0;
                 error = DbWrapper.ExecuteScalar(query, out portId);
-                if (error != Error.Success)
+                if (error != Error.NoError)
                 {
                     s_log.Debug("failed to add port to DB");
                 }
@@ -2164,7 +2165,7 @@ namespace garriRio.Core
             string query = "DELETE from IODevices where Id='" + device.Id
                 + "';DELETE from IODevicePorts where DeviceId='" + device.Id + "'";
             Error error = DbWrapper.ExecuteQuery(query);
-            if (error != Error.Success)
+            if (error != Error.NoError)
             {
                 s_log.Debug("failed to remove device from DB");
                 return false;
@@ -2181,7 +2182,7 @@ namespace garriRio.Core
             string query = "update IODevices set User = '" + ToSqlString(device.DeviceUser) + "', Password = '" +
                 ToSqlString(device.DevicePassword) + "' ,Name = '" + ToSqlString(device.DeviceName) + "' where Id = " + device.Id;
             Error error = DbWrapper.ExecuteQuery(query);
-            if (error != Error.Success)
+            if (error != Error.NoError)
             {
                 s_log.Debug("failed to update device in DB");
                 return false;
@@ -2198,7 +2199,7 @@ namespace garriRio.Core
             string query = "update IODevicePorts set IsInput = '" + port.IsInput + "', Name = '" +
                 ToSqlString(port.Name) + "' where Id = " + port.Id;
             Error error = DbWrapper.ExecuteQuery(query);
-            if (error != Error.Success)
+            if (error != Error.NoError)
             {
                 s_log.Debug("failed to update Port in DB");
                 return false;
@@ -2217,7 +2218,7 @@ namespace garriRio.Core
             int ruleId;
             Error error = DbWrapper.ExecuteScalar(query, out ruleId);
             string errString = string.Empty;
-            if (error != Error.Success)
+            if (error != Error.NoError)
             {
                 s_log.Debug("failed to get rule " + rule.RuleName + " from DB");
             }
@@ -2243,7 +2244,7 @@ namespace garriRio.Core
                 }
             }
             error = DbWrapper.ExecuteQuery(errString);
-            if (error != Error.Success)
+            if (error != Error.NoError)
             {
                 s_log.Debug("failed to update rule " + rule.RuleName + " in DB");
                 return false;
@@ -2264,7 +2265,7 @@ namespace garriRio.Core
 
             DataSet ds;
             Error error = DbWrapper.GetQueryResults(query, out ds);
-            if (error != Error.Success)
+            if (error != Error.NoError)
             {
                 s_log.Debug("failed to get devices from DB");
                 return false;
@@ -2292,7 +2293,7 @@ namespace garriRio.Core
             query = "Select * from IODevicePorts";
 
             error = DbWrapper.GetQueryResults(query, out ds);
-            if (error != Error.Success)
+            if (error != Error.NoError)
             {
                 s_log.Debug("failed to get device ports from DB");
                 return false;
@@ -2325,7 +2326,7 @@ namespace garriRio.Core
             query = "Select * from RulesConfiguration";
 
             error = DbWrapper.GetQueryResults(query, out rulesDataSet);
-            if (error != Error.Success)
+            if (error != Error.NoError)
             {
                 s_log.Debug("failed to get rules from DB");
                 return false;
@@ -2341,15 +2342,15 @@ namespace garriRio.Core
                 if (!DbWrapper.IsConnected)
                 {
                     string extension = @".sqlite";
-                    string path = System.Diagnostics.Process.GetCurrentProcess().Modules[0].FileName;
+                    string path = Assembly.GetExecutingAssembly().Location;
                     FileInfo info = new FileInfo(path);
                     var result = DbWrapper.ConnectDB(info.DirectoryName + "\\" + DB_Name);
-                    if (result == Error.FileNotFound)
+                    if (result == Error.DbFileExist)
                     {
                         s_log.Debug("failed to find db file: " + info.DirectoryName + "\\" + DB_Name + extension);
                         return false;
                     }
-                    if (result != Error.Success)
+                    if (result != Error.NoError)
                     {
                         s_log.Debug("failed to connect to DB" + result);
                         return false;

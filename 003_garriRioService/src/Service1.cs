@@ -26,9 +26,10 @@ namespace garriRio.Service
                 s_log.Info("\n\n\n");
                 s_log.Info("Starting web service...version " + Assembly.GetExecutingAssembly().GetName().Version);
 
-                // GetCommandLineArgs()[0] is the path of the running executable; combining it with
-                // the current directory leaves it unchanged when it is already absolute.
-                string filePathToRead = System.Environment.GetCommandLineArgs()[0];
+                // The service's own executable, not the host that loaded it (under a service host
+                // GetCommandLineArgs()[0] names the host); combining it with the current directory
+                // leaves it unchanged when it is already absolute.
+                string filePathToRead = Assembly.GetExecutingAssembly().Location;
                 string fullPath = System.IO.Path.Combine(System.Environment.CurrentDirectory, filePathToRead);
                 // Reads the .config file that belongs to that executable path, so settings come
                 // from beside the service binary.
