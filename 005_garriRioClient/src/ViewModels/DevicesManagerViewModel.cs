@@ -349,8 +349,8 @@ namespace garriRio.Client.ViewModels
                 s_log.Info("Delete Device: " + resourceStr);
                 RestRequest request = new RestRequest(resourceStr, Method.POST);
                 IRestResponse response = client.Execute(request);
-                // The delete reply body is a JSON boolean. False leaves the list as it is and
-                // raises no event.
+                // The delete reply body is a JSON boolean. False leaves the list as it is, raises
+                // no event and tells the operator.
                 bool resultDeletedTest = JsonConvert.DeserializeObject<bool>(response.Content);
                 LocalCursor = Cursors.Arrow;
                 if (resultDeletedTest)
@@ -365,6 +365,13 @@ namespace garriRio.Client.ViewModels
                                 DeviceDeleted(this, new DeviceInfoEventArgs(deletedDevice));
                             s_log.Info("Device was deleted successfully");
                         }));
+                }
+                else
+                {
+                    parentWindow.Dispatcher.BeginInvoke(DispatcherPriority.Normal, (System.Action)(() =>
+                    {
+                        CommonUtils.DisplayUserMessage(ImageType.ImageFailure, Properties.Resources.Res_Error, Properties.Resources.Res_ErrorDeleteDevice);
+                    }));
                 }
             }
             catch (Exception ex)

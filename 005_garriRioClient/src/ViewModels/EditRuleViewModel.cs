@@ -260,6 +260,7 @@ namespace garriRio.Client.ViewModels
                 {
                     // On a false reply the rules stay unchanged and the dialog stays open, so the
                     // operator can choose again.
+                    LocalCursor = Cursors.Arrow;
                     _parentWindow.Dispatcher.BeginInvoke(DispatcherPriority.Normal, (System.Action)(() =>
                     {
                         _parentWindow.Dispatcher.BeginInvoke(DispatcherPriority.Normal, (System.Action)(() =>

@@ -1,4 +1,5 @@
 using System.Windows;
+using garriRio.Client.ViewModels;
 
 namespace garriRio.Client.Views 
 {
@@ -13,6 +14,14 @@ namespace garriRio.Client.Views
         public DeviceSettingsView()
         {
             this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// A PasswordBox cannot be bound, so each change is copied to the view model.
+        /// </summary>
+        private void Password_OnPasswordChanged(object sender, RoutedEventArgs e)
+        {
+            ((DeviceSettingsViewModel)this.DataContext).Password = this.Password.Password;
         }
     }
 }
