@@ -36,7 +36,8 @@ namespace zalneTia.Client
         {
             var dataGrid = (DataGrid)sender;
             // Passes along the grid's own SelectedItems list, which the grid keeps changing after
-            // this call.
+            // this call. Null comes first so the binding passes the same list on every change.
+            this.SelectedItems = null;
             this.SelectedItems = dataGrid.SelectedItems;
         }
     }

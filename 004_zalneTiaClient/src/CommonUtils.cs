@@ -2,8 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.Threading;
 using System.Windows;
 using log4net;
+using Microsoft.Win32;
+using Newtonsoft.Json;
+using RestSharp;
+using zalneTia.Client.Properties;
 using zalneTia.Client.ViewModels;
 using zalneTia.Client.Views;
 using garriRio.Utils;
@@ -102,6 +107,54 @@ namespace zalneTia.Client
 
             WebServiceAddress = string.Format("http://{0}:{1}/", Address, Port);
             s_log.Info("Web service settings: " + WebServiceAddress);
+        }
+
+        /// <summary>
+        /// Lets the user pick an .ics file and sends it as the body of POST /addcalendar on a worker
+        /// thread. Id 0 adds a calendar named after the file; another id replaces the file of that
+        /// calendar, whose name is given. The calendar the service answers goes to added on the
+        /// owner's thread; a failure shows errorText, or Res_NoConnection when no answer came.
+        /// </summary>
+        public static void AddCalendarFile(Window owner, uint calendarId, string calendarName, string errorText, Action<ItemData> added)
+        {
+            var dialog = new OpenFileDialog { Filter = "iCalendar (*.ics)|*.ics" };
+            if (dialog.ShowDialog(owner) != true)
+                return;
+            string fileName = dialog.FileName;
+            string name = calendarName ?? Path.GetFileNameWithoutExtension(fileName);
+            var thread = new Thread(() =>
+            {
+                ItemData calendar = null;
+                bool noConnection = false;
+                try
+                {
+                    byte[] file = File.ReadAllBytes(fileName);
+                    var client = new RestClient(WebServiceAddress);
+                    var request = new RestRequest("/addcalendar", Method.POST);
+                    request.AddQueryParameter("calendarname", name);
+                    request.AddQueryParameter("filelength", file.Length.ToString());
+                    request.AddQueryParameter("calendarId", calendarId.ToString());
+                    request.AddParameter("text/calendar", file, ParameterType.RequestBody);
+                    s_log.Info("add calendar: " + name + ", id " + calendarId);
+                    IRestResponse response = client.Execute(request);
+                    noConnection = response.ErrorMessage != null;
+                    // A replaced id the service doesn't know answers null.
+                    if (!noConnection && !response.Content.ToLower().Contains("error"))
+                        calendar = JsonConvert.DeserializeObject<ItemData>(response.Content);
+                }
+                catch (Exception ex)
+                {
+                    s_log.Error("Add calendar error: ", ex);
+                }
+                owner.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(() =>
+                {
+                    if (calendar != null)
+                        added(calendar);
+                    else
+                        DisplayUserMessage(ImageType.ImageFailure, Resources.Res_Error, noConnection ? Resources.Res_NoConnection : errorText);
+                }));
+            }) { IsBackground = true };
+            thread.Start();
         }
 
     }

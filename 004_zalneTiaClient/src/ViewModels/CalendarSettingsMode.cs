@@ -6,6 +6,7 @@ namespace zalneTia.Client.ViewModels
     public enum CalendarSettingsMode
     {
         Add,
-        Edit
+        Edit,
+        OnlineMode
     }
 }

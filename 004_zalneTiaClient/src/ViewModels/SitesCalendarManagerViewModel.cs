@@ -293,7 +293,7 @@ namespace zalneTia.Client.ViewModels {
         /// Unassigns calendar from selected sites
         /// </summary>
         public void UnassignCalendarServer() {
-            if (CommonUtils.DisplayUserMessage(ImageType.ImageQueryYesNo, Resources.Res_Warning, Resources.Res_AskUnassignCalendar) == MessageBoxResult.No)
+            if (CommonUtils.DisplayUserMessage(ImageType.ImageQueryYesNo, Resources.Res_Warning, string.Format(Resources.Res_AskUnassignCalendar, this.SelectedAssignmentsCount)) != MessageBoxResult.Yes)
                 return;
             ThreadStart startDelegate = new ThreadStart(this.UnassignCalendarThread);
             Thread thread = new Thread(startDelegate) { IsBackground = true };
@@ -351,7 +351,7 @@ namespace zalneTia.Client.ViewModels {
                 // request in this class.
                 if (response.Content.ToLower().Contains("error") || response.ErrorMessage != null) {
                     // errorText is only logged. This load shows no message to the user.
-                    string errorText = response.ErrorMessage != null ? Resources.Res_NoConnection : Resources.Res_ErrorAddCalendar;
+                    string errorText = response.ErrorMessage != null ? Resources.Res_NoConnection : Resources.Res_ErrorLoadCalendars;
                     s_log.Error("Get all calendars error: " + errorText);
                     return;
                 }

@@ -1,5 +1,4 @@
 using System.Windows;
-using Wpf.Util.ExtraWindows.Extensions;
 
 namespace zalneTia.Client.Views
 {

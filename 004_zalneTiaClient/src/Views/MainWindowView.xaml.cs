@@ -2,7 +2,6 @@ using zalneTia.Client.ViewModels;
 using System;
 using System.ComponentModel;
 using System.Windows;
-using Wpf.Util.ExtraWindows.Extensions;
 
 namespace zalneTia.Client.Views
 {
