@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Newtonsoft.Json.Linq;
+using Xunit;
+using static BackEnd.Tests.garriRio.Service.ServiceFixture;
+
+namespace BackEnd.Tests.garriRio.Service
+{
+    [Collection("Service")]
+    public class CalendarJobTests
+    {
+        private readonly ServiceFixture _service;
+
+        public CalendarJobTests(ServiceFixture service)
+        {
+            _service = service;
+        }
+
+        /// <summary>
+        /// A calendar with one event from an hour ago to an hour from now, local time.
+        /// </summary>
+        private static string CalendarGoingOnNow(string timezone) =>
+            "BEGIN:VCALENDAR\r\nVERSION:2.0\r\nX-WR-TIMEZONE:" + timezone + "\r\nBEGIN:VEVENT\r\n" +
+            "DTSTART:" + DateTime.Now.AddHours(-1).ToString("yyyyMMdd'T'HHmmss") + "\r\n" +
+            "DTEND:" + DateTime.Now.AddHours(1).ToString("yyyyMMdd'T'HHmmss") + "\r\nEND:VEVENT\r\nEND:VCALENDAR\r\n";
+
+        private static string AddCalendar(string name, uint id, string body) =>
+            Send("POST", "addcalendar?calendarname=" + name + "&filelength=" + body.Length + "&calendarId=" + id, body);
+
+        /// <summary>
+        /// The seconds of the last override the gateway got for the site, -1 when none.
+        /// </summary>
+        private int Override(uint siteId)
+        {
+            Match match = Regex.Match(_service.GatewayState(), "site " + siteId + " override active=true duration=(\\d+)");
+            return match.Success ? int.Parse(match.Groups[1].Value) : -1;
+        }
+
+        [Fact]
+        public void CalendarIsAddedReplacedAndAWrongFileRefused()
+        {
+            var added = JObject.Parse(AddCalendar("Holidays", 0, CalendarGoingOnNow("Europe/Paris")));
+            uint id = (uint)added["Id"];
+            Assert.Equal("Holidays", (string)added["Name"]);
+            Assert.True(File.Exists(Path.Combine(Environment.CurrentDirectory, "Calendars", "Holidays.ics")));
+            Assert.Contains(JArray.Parse(Send("GET", "allcalendars")), c => (uint)c["Id"] == id);
+
+            Send("POST", "assigncalendars?calendarid=" + id + "&siteids=1&oldcalendarids=0");
+            var replaced = JObject.Parse(AddCalendar("Holidays", id, CalendarGoingOnNow("Asia/Tokyo")));
+            Assert.Equal(id, (uint)replaced["Id"]);
+            Assert.Equal("Asia/Tokyo", (string)JArray.Parse(Send("GET", "assignedcalendars")).First(a => (uint)a["CalendarData"]["Id"] == id)["CalendarTimezone"]);
+
+            Assert.Equal("\"Error write calendar file\"", AddCalendar("Holidays", id, "no calendar here"));
+            Send("DELETE", "deletecalendars?ids=" + id);
+        }
+
+        [Fact]
+        public void CalendarIsAssignedToSitesOverridesThemAndIsUnassignedAndDeleted()
+        {
+            uint id = (uint)JObject.Parse(AddCalendar("Opening", 0, CalendarGoingOnNow("UTC")))["Id"];
+
+            var assigned = JArray.Parse(Send("POST", "assigncalendars?calendarid=" + id + "&siteids=1,2&oldcalendarids=0,0"));
+            Assert.Equal(new uint[] { 1, 2 }, assigned.Select(a => (uint)a["SiteData"]["Id"]).OrderBy(s => s));
+            Assert.InRange(Override(1), 3500, 3600);
+            Assert.InRange(Override(2), 3500, 3600);
+            var shown = JArray.Parse(Send("GET", "refreshcalendars")).Where(a => (uint)a["CalendarData"]["Id"] == id).ToList();
+            Assert.Equal(new[] { "Main building", "Parking" }, shown.Select(a => (string)a["SiteData"]["Name"]));
+            Assert.All(shown, a => Assert.Equal("UTC", (string)a["CalendarTimezone"]));
+
+            Assert.Equal("true", Send("DELETE", "unassigncalendars?siteids=1,2&calendarids=" + id + "," + id));
+            Assert.Equal(0, Override(1));
+            Assert.Equal(0, Override(2));
+            Assert.DoesNotContain(JArray.Parse(Send("GET", "assignedcalendars")), a => (uint)a["CalendarData"]["Id"] == id);
+
+            Assert.Equal("true", Send("DELETE", "deletecalendars?ids=" + id));
+            Assert.DoesNotContain(JArray.Parse(Send("GET", "allcalendars")), c => (uint)c["Id"] == id);
+            Assert.False(File.Exists(Path.Combine(Environment.CurrentDirectory, "Calendars", "Opening.ics")));
+        }
+    }
+}
