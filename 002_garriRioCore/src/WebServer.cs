@@ -428,6 +428,7 @@ namespace garriRio.Core
         public bool GetAllCalendars()
         {
             AllCalendars.Clear();
+            Calendars.Clear();
             return GetAllCalendarsFromDB();
         }
 
@@ -940,6 +941,11 @@ namespace garriRio.Core
                     {
                         fs.Write(buffer, calendarBeginIndex, (calendarEndIndex - calendarBeginIndex + calendarEndString.Length));
                     }
+                }
+                else
+                {
+                    s_log.Error("Calendar file has no VCALENDAR: " + fileName);
+                    return false;
                 }
             }
             catch (Exception ex)

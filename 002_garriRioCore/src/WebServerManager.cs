@@ -236,7 +236,7 @@ namespace garriRio.Core
                     this._eventsRegisterData = this.RenveLiaWrapper.WSRenveLia.EventRegister(config);
                 }
                 string[] lastEvents = this.RenveLiaWrapper.WSRenveLia.EventGetLatest(this._eventsRegisterData.Token);
-                if (lastEvents.Length > 0)
+                if (lastEvents != null && lastEvents.Length > 0)
                 {
                     s_log.Info(string.Format("New events received: {0}", lastEvents.Length));
                 }
