@@ -1237,8 +1237,8 @@ namespace garriRio.Core
             selectedDevice.DevicePassword = password;
             selectedDevice.DeviceName = deviceName;
 
-            selectedDevice.Ports = GetDevicePortsFromDevice(selectedDevice);
-            if (!selectedDevice.Ports.Any())
+            // The device's ports keep their ids: UpdateDevice matches the ports read by their index.
+            if (!GetDevicePortsFromDevice(selectedDevice).Any())
             {
                 selectedDevice.DeviceUser = prevUser;
                 selectedDevice.DevicePassword = prevPass;
@@ -1246,6 +1246,7 @@ namespace garriRio.Core
                 return JsonConvert.SerializeObject("Error connecting to device", serializerSettings);
             }
 
+            UpdateDevice(selectedDevice);
             UpdateDeviceInDB(selectedDevice);
 
             return JsonConvert.SerializeObject(selectedDevice, serializerSettings);

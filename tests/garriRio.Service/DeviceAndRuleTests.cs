@@ -43,6 +43,7 @@ namespace BackEnd.Tests.garriRio.Service
 
                 var edited = JObject.Parse(Send("POST", "editdevice?url=127.0.0.1:8092&user=root&pass=pass&name=Back gate"));
                 Assert.Equal("Back gate", (string)edited["DeviceName"]);
+                Assert.Equal(added["Ports"].Select(p => (int)p["Id"]), edited["Ports"].Select(p => (int)p["Id"]));
                 Assert.Equal("\"Error connecting to device\"", Send("POST", "editdevice?url=127.0.0.1:8092&user=root&pass=wrong&name=X"));
                 Assert.Contains(JArray.Parse(Send("GET", "devices")), d => (string)d["DeviceName"] == "Back gate");
 
