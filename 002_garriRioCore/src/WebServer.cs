@@ -1006,6 +1006,7 @@ namespace garriRio.Core
         {
             DeleteEventsImages(_eventImagesNotDeleted, true);
             UnregisterEvents();
+            _webServerManager.CloseRenveLia();
             _listener.Stop();
             _listener.Close();
         }
