@@ -99,7 +99,7 @@ namespace zalneTia.Client.ViewModels {
             if (!calendars.Any())
                 return;
             string question = calendars.Any(c => c.Used) ? Resources.Res_DeleteCalendarsWarning : string.Format(Resources.Res_AskDeleteCalendars, calendars.Count);
-            if (CommonUtils.DisplayUserMessage(ImageType.ImageQueryYesNoWarning, Resources.Res_Warning, question) != MessageBoxResult.Yes)
+            if (CommonUtils.DisplayUserMessage(ImageType.ImageQueryYesNoWarning, Resources.Res_Warning, question) == MessageBoxResult.No)
                 return;
             Thread thread = new Thread(() => this.DeleteCalendarsThread(calendars)) { IsBackground = true };
             thread.Start();

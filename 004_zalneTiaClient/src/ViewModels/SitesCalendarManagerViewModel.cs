@@ -293,7 +293,7 @@ namespace zalneTia.Client.ViewModels {
         /// Unassigns calendar from selected sites
         /// </summary>
         public void UnassignCalendarServer() {
-            if (CommonUtils.DisplayUserMessage(ImageType.ImageQueryYesNo, Resources.Res_Warning, string.Format(Resources.Res_AskUnassignCalendar, this.SelectedAssignmentsCount)) != MessageBoxResult.Yes)
+            if (CommonUtils.DisplayUserMessage(ImageType.ImageQueryYesNo, Resources.Res_Warning, string.Format(Resources.Res_AskUnassignCalendar, this.SelectedAssignmentsCount)) == MessageBoxResult.No)
                 return;
             ThreadStart startDelegate = new ThreadStart(this.UnassignCalendarThread);
             Thread thread = new Thread(startDelegate) { IsBackground = true };
