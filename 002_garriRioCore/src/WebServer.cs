@@ -662,7 +662,11 @@ namespace garriRio.Core
                                             calendarId = HttpUtility.ParseQueryString(ctx.Request.Url.Query).Get("calendarId");
                                             int length = Convert.ToInt32(fileLength);
                                             byte[] buffer = new byte[length + 1024];
-                                            ctx.Request.InputStream.Read(buffer, 0, length + 1024);
+                                            int read = 0, count;
+                                            while (read < length && (count = ctx.Request.InputStream.Read(buffer, read, buffer.Length - read)) > 0)
+                                            {
+                                                read += count;
+                                            }
 
                                             if (WriteCalendarFile(buffer, calendarName))
                                             {
@@ -937,9 +941,10 @@ namespace garriRio.Core
                     {
                         File.Delete(fullCalendarName);
                     }
+                    var calendarBytes = Encoding.UTF8.GetBytes(calendarString.Substring(calendarBeginIndex, calendarEndIndex - calendarBeginIndex + calendarEndString.Length));
                     using (FileStream fs = File.Create(fullCalendarName))
                     {
-                        fs.Write(buffer, calendarBeginIndex, (calendarEndIndex - calendarBeginIndex + calendarEndString.Length));
+                        fs.Write(calendarBytes, 0, calendarBytes.Length);
                     }
                 }
                 else

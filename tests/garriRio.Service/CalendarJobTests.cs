@@ -1,7 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using static BackEnd.Tests.garriRio.Service.ServiceFixture;
@@ -26,8 +29,28 @@ namespace BackEnd.Tests.garriRio.Service
             "DTSTART:" + DateTime.Now.AddHours(-1).ToString("yyyyMMdd'T'HHmmss") + "\r\n" +
             "DTEND:" + DateTime.Now.AddHours(1).ToString("yyyyMMdd'T'HHmmss") + "\r\nEND:VEVENT\r\nEND:VCALENDAR\r\n";
 
-        private static string AddCalendar(string name, uint id, string body) =>
-            Send("POST", "addcalendar?calendarname=" + name + "&filelength=" + body.Length + "&calendarId=" + id, body);
+        /// <summary>
+        /// Sends the calendar in two parts, a moment apart, as a large body comes over a network.
+        /// </summary>
+        private static string AddCalendar(string name, uint id, string body)
+        {
+            byte[] bytes = Encoding.UTF8.GetBytes(body);
+            var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:8090/addcalendar?calendarname=" + name + "&filelength=" + bytes.Length + "&calendarId=" + id);
+            request.Method = "POST";
+            request.ContentLength = bytes.Length;
+            request.AllowWriteStreamBuffering = false;
+            using (Stream stream = request.GetRequestStream())
+            {
+                stream.Write(bytes, 0, bytes.Length / 2);
+                stream.Flush();
+                Thread.Sleep(200);
+                stream.Write(bytes, bytes.Length / 2, bytes.Length - bytes.Length / 2);
+            }
+            using (var reader = new StreamReader(request.GetResponse().GetResponseStream()))
+            {
+                return reader.ReadToEnd();
+            }
+        }
 
         /// <summary>
         /// The seconds of the last override the gateway got for the site, -1 when none.
@@ -53,6 +76,24 @@ namespace BackEnd.Tests.garriRio.Service
             Assert.Equal("Asia/Tokyo", (string)JArray.Parse(Send("GET", "assignedcalendars")).First(a => (uint)a["CalendarData"]["Id"] == id)["CalendarTimezone"]);
 
             Assert.Equal("\"Error write calendar file\"", AddCalendar("Holidays", id, "no calendar here"));
+            Send("DELETE", "deletecalendars?ids=" + id);
+        }
+
+        [Fact]
+        public void LargeCalendarWithAccentsIsStoredWhole()
+        {
+            var events = string.Concat(Enumerable.Range(1, 200).Select(day =>
+                "BEGIN:VEVENT\r\nDTSTART;VALUE=DATE:" + new DateTime(2020, 1, 1).AddDays(day).ToString("yyyyMMdd") +
+                "\r\nSUMMARY:Fête nationale é\r\nDESCRIPTION:Journée fériée\r\nEND:VEVENT\r\n"));
+            string calendar = CalendarGoingOnNow("UTC").Replace("BEGIN:VEVENT", events + "BEGIN:VEVENT").TrimEnd();
+            Assert.True(Encoding.UTF8.GetByteCount(calendar) > 16 * 1024);
+
+            uint id = (uint)JObject.Parse(AddCalendar("Fêtes", 0, "\uFEFF" + calendar))["Id"];
+            Assert.Equal(Encoding.UTF8.GetBytes(calendar), File.ReadAllBytes(Path.Combine(Environment.CurrentDirectory, "Calendars", "Fêtes.ics")));
+            Send("POST", "assigncalendars?calendarid=" + id + "&siteids=2&oldcalendarids=0");
+            Assert.InRange(Override(2), 3500, 3600);
+
+            Send("DELETE", "unassigncalendars?siteids=2&calendarids=" + id);
             Send("DELETE", "deletecalendars?ids=" + id);
         }
 

@@ -1,4 +1,6 @@
+using System.Configuration;
 using System.Linq;
+using garriRio.Service;
 using Newtonsoft.Json.Linq;
 using Stubs.IODevice;
 using Xunit;
@@ -103,7 +105,11 @@ namespace BackEnd.Tests.garriRio.Service
             {
                 client.DownloadString("http://127.0.0.1:8081/control/raise?ruleId=4");
             }
+            var settings = ConfigurationManager.OpenExeConfiguration(typeof(Service1).Assembly.Location).AppSettings.Settings;
+            string duration = (int.Parse(settings["OutputDuration"].Value) * 1000).ToString();
+            string action = settings["OutputNormalState"].Value == "1" ? "/" + duration + "\\" : "\\" + duration + "/";
             Assert.True(WaitFor(() => _service.Device.Actions[3].Any()));
+            Assert.EndsWith(" " + action, _service.Device.Actions[3].Last());
         }
     }
 }

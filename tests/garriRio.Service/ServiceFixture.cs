@@ -15,8 +15,9 @@ using Xunit;
 namespace BackEnd.Tests.garriRio.Service
 {
     /// <summary>
-    /// Starts the gateway stand-in on the primary port of the service's App.config, an IO device
-    /// stand-in, and Service1 as the service host starts it, on a fresh copy of the shipped database.
+    /// Starts the gateway stand-in on port 8081 and an IO device stand-in on port 8091 (both written
+    /// here, not read from the service's App.config), and Service1 as the service host starts it,
+    /// on a fresh copy of the shipped database.
     /// The IO device is added through the service, so its ports' ids are known to the tests.
     /// </summary>
     public class ServiceFixture : IDisposable
