@@ -71,7 +71,9 @@ namespace SQLiteWrapper
                 }
 
                 // The extension is appended here, so dbName must be given without ".sqlite"; a
-                // relative name resolves against the working directory.
+                // relative name resolves against the working directory. An earlier connection is
+                // closed first.
+                _connection?.Dispose();
                 _connection = new SQLiteConnection("Data Source=" + DBName + DB_FILE_EXTENSTION + ";Version=3;");
                 _connection.Open();
                 return Error.NoError;

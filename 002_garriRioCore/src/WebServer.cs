@@ -262,7 +262,7 @@ namespace garriRio.Core
             _CheckPortsTimer.Stop();
             _CheckPortsTimer.Elapsed -= _CheckPortsTimer_Elapsed;
             _RunSiteCalendar.Stop();
-            _RunSiteCalendar.Elapsed -= _CheckPortsTimer_Elapsed;
+            _RunSiteCalendar.Elapsed -= _RunSiteCalendar_Elapsed;
         }
 
         private void _webServerManager_EventReceived(object sender, AnalyticEventArgs args)
@@ -390,7 +390,10 @@ namespace garriRio.Core
                 var sites = _webServerManager.GetTree();
                 SensorPresets_Dictionary.Clear();
                 Rules.Clear();
-                InputPort_RulesToActivate_Dictionary.Clear();
+                lock (InputPort_RulesToActivate_Dictionary)
+                {
+                    InputPort_RulesToActivate_Dictionary.Clear();
+                }
                 foreach (var lbsRule in lbsRules)
                 {
                     if (IsStandardRule(lbsRule) && IsStatisticWithEventsRule(lbsRule))
@@ -516,7 +519,10 @@ namespace garriRio.Core
                         {
                             ruleInfo.InputId = Convert.ToInt32(row["InputPortId"]);
                             ruleInfo.OutputId = Convert.ToInt32(row["OutputPortId"]);
-                            UpdateInputsDictionary(ruleInfo);
+                            lock (InputPort_RulesToActivate_Dictionary)
+                            {
+                                UpdateInputsDictionary(ruleInfo);
+                            }
                         }
                     }
                     catch (Exception ex)
@@ -620,7 +626,7 @@ namespace garriRio.Core
                                             var calendarId = HttpUtility.ParseQueryString(ctx.Request.Url.Query).Get("calendarid");
                                             var sIds = HttpUtility.ParseQueryString(ctx.Request.Url.Query).Get("siteIds");
                                             var oldCalendarIds = HttpUtility.ParseQueryString(ctx.Request.Url.Query).Get("oldcalendarids");
-                                            if (calendarId == null || sIds == null)
+                                            if (calendarId == null || sIds == null || oldCalendarIds == null)
                                             {
                                                 break;
                                             }
@@ -1039,8 +1045,11 @@ namespace garriRio.Core
                     }
                     ruleInfo.InputId = inputIdInt;
                     ruleInfo.OutputId = outputIdInt;
-                    success = UpdateRuleInDB(ruleInfo);
-                    UpdateInputsDictionary(ruleInfo);
+                    success &= UpdateRuleInDB(ruleInfo);
+                    lock (InputPort_RulesToActivate_Dictionary)
+                    {
+                        UpdateInputsDictionary(ruleInfo);
+                    }
                     if (inputIdInt == 0)
                     {
                         rulesUpdate.Add(ruleInfo.RuleId);
@@ -1113,11 +1122,19 @@ namespace garriRio.Core
             {
                 if (!Ports.Any() || !Devices.Any())
                 {
-                    InputPort_RulesToActivate_Dictionary.Clear();
+                    lock (InputPort_RulesToActivate_Dictionary)
+                    {
+                        InputPort_RulesToActivate_Dictionary.Clear();
+                    }
                     return;
                 }
                 List<Task> tasks = new List<Task>();
-                foreach (var entry in InputPort_RulesToActivate_Dictionary.ToList())
+                List<KeyValuePair<int, InputPortConfig>> entries;
+                lock (InputPort_RulesToActivate_Dictionary)
+                {
+                    entries = InputPort_RulesToActivate_Dictionary.ToList();
+                }
+                foreach (var entry in entries)
                 {
                     int portid = entry.Key;
                     var inputPort = entry.Value;
@@ -1138,7 +1155,10 @@ namespace garriRio.Core
             var ports = Ports.Where(p => p.Id == portid).ToList();
             if (!ports.Any())
             {
-                InputPort_RulesToActivate_Dictionary.Remove(portid);
+                lock (InputPort_RulesToActivate_Dictionary)
+                {
+                    InputPort_RulesToActivate_Dictionary.Remove(portid);
+                }
                 return;
             }
             var port = ports.First();
@@ -1546,7 +1566,8 @@ namespace garriRio.Core
                 if (oldCalendarId > 0)
                 {
                     var oldCalendarsIterator = AllCalendars.Where(c => c.Id == oldCalendarId);
-                    if (!oldCalendarsIterator.Any())
+                    // The old calendar stays used while another site is still assigned to it.
+                    if (oldCalendarsIterator.Any() && !AssignData.Any(a => a.CalendarData.Id == oldCalendarId && a.SiteData.Id != assignData.SiteData.Id))
                     {
                         var oldOsCalendar = oldCalendarsIterator.First();
                         oldOsCalendar.Used = false;
@@ -2033,7 +2054,7 @@ namespace garriRio.Core
                     if (ports.Any())
                     {
                         var matchedPorts = ports.Where(p => p.PortIndex == portInfo.PortIndex);
-                        var matchedPort = matchedPorts.First();
+                        var matchedPort = matchedPorts.FirstOrDefault();
                         {
                             if (matchedPort != null)
                             {
@@ -2138,6 +2159,7 @@ namespace garriRio.Core
             if (error != Error.NoError)
             {
                 s_log.Debug("failed to add device to DB");
+                return false;
             }
             device.Id = deviceId;
             int index = 0;
@@ -2152,6 +2174,7 @@ namespace garriRio.Core
                 if (error != Error.NoError)
                 {
                     s_log.Debug("failed to add port to DB");
+                    return false;
                 }
                 port.Id = portId;
                 if (port.IsInput == 1)

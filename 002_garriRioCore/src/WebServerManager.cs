@@ -75,8 +75,8 @@ namespace garriRio.Core
         public WebServerManager()
         {
             // The interval is 2000 ms. A System.Timers.Timer with no SynchronizingObject raises
-            // Elapsed on a thread pool thread and repeats by default, so a poll slower than 2 s
-            // can overlap the next one.
+            // Elapsed on a thread pool thread and repeats by default, so a tick that comes while
+            // the previous poll still runs is skipped by the handler.
             this._getEventsTimer = new Timer(2000);
             this._getEventsTimer.Elapsed += this._getEventsTimer_Elapsed;
         }
@@ -116,14 +116,25 @@ namespace garriRio.Core
         /// <param name="e">The <see cref="System.Timers.ElapsedEventArgs"/> instance containing the event data.</param>
         void _getEventsTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            IEnumerable<string> lastEvents = this.GetLatestAnalyticEvents();
-            if (lastEvents == null)
+            if (!Monitor.TryEnter(this._getEventsTimer))
             {
                 return;
             }
-            foreach (string eventString in lastEvents)
+            try
             {
-                this.SendEvent(eventString);
+                IEnumerable<string> lastEvents = this.GetLatestAnalyticEvents();
+                if (lastEvents == null)
+                {
+                    return;
+                }
+                foreach (string eventString in lastEvents)
+                {
+                    this.SendEvent(eventString);
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this._getEventsTimer);
             }
         }
 
@@ -188,8 +199,9 @@ namespace garriRio.Core
                 }
             }
 
-            // This runs after the try block whether the login succeeded or failed.
-            this.RenveLiaWrapper.StartConnectionCheckTimer();
+            // This runs after the try block whether the login succeeded or failed; starting the
+            // check timer again leaves the one timer running.
+            this.RenveLiaWrapper?.StartConnectionCheckTimer();
         }
         #endregion RenveLia Methods
 
@@ -269,9 +281,11 @@ namespace garriRio.Core
                 {
                     VIEvent_Notification eventInfo = (VIEvent_Notification)mySerializer.Deserialize(s);
                     // Only events whose EventID is greater than _lastEventId are passed to
-                    // listeners. The others are dropped here but still reach the log line below.
+                    // listeners, and each one passed becomes the last. The others are dropped here
+                    // but still reach the log line below.
                     if (eventInfo.EventID > this._lastEventId)
                     {
+                        this._lastEventId = eventInfo.EventID;
                         AnalyticEvent analyticEvent = new AnalyticEvent()
                         {
                             EventDescription = eventInfo.Description,
@@ -468,7 +482,8 @@ namespace garriRio.Core
                 }
                 catch (Exception ex)
                 {
-                    throw ex;
+                    s_log.Error("Exception while updating rules using Web Service:");
+                    s_log.Error(ex);
                 }
             });
         }

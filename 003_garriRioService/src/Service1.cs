@@ -38,7 +38,7 @@ namespace garriRio.Service
                 //lbs server ip and port
                 string ip = configMap.AppSettings.Settings["GatewayPrimaryServerIP"].Value;
                 // A missing key makes the indexer return null and .Value throws; the catch below
-                // then logs it and the listener never starts.
+                // then logs it and the start fails.
                 string port = configMap.AppSettings.Settings["GatewayPrimaryPort"].Value;
                 string backupIp = configMap.AppSettings.Settings["GatewayBackupServerIP"].Value;
                 string backupPort = configMap.AppSettings.Settings["GatewayBackupServerPort"].Value;
@@ -96,9 +96,10 @@ namespace garriRio.Service
             }
             catch (Exception ex)
             {
-                // Exceptions are only logged, not rethrown, so the service still reports as
-                // started even when nothing is listening.
+                // The exception is logged and rethrown, so the service host reports a failed
+                // start instead of a service with nothing listening.
                 s_log.Error(ex);
+                throw;
             }
         }
 

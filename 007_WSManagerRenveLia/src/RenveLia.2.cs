@@ -231,7 +231,7 @@ namespace WSManager.RenveLia {
             }
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestElementName = "Schedule-Get", RequestNamespace = "urn:RenveLia", ResponseNamespace = "urn:RenveLia", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestElementName = "Schedule-Get", RequestNamespace = "urn:RenveLia", ResponseElementName = "Schedule-GetResponse", ResponseNamespace = "urn:RenveLia", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("found")]
         public bool ScheduleGet(int scheduleId, out Schedule schedule, [System.Xml.Serialization.XmlElementAttribute("scheduleLines")] out ScheduleLine[] scheduleLines) {
             // Out parameters are not sent, so the request carries scheduleId alone.

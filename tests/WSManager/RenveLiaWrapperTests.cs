@@ -13,7 +13,7 @@ namespace BackEnd.Tests.WSManager
 {
     public class RenveLiaWrapperTests
     {
-        private static int FreePort()
+        internal static int FreePort()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -22,7 +22,7 @@ namespace BackEnd.Tests.WSManager
             return port;
         }
 
-        private static Gateway StartGateway(int port)
+        internal static Gateway StartGateway(int port)
         {
             Gateway gateway = new Gateway(port, Path.Combine(Path.GetDirectoryName(new Uri(typeof(RenveLiaWrapperTests).Assembly.CodeBase).LocalPath), "gateway.xml"));
             gateway.Start();
@@ -110,6 +110,36 @@ namespace BackEnd.Tests.WSManager
             finally
             {
                 gateway.Stop();
+            }
+        }
+
+        [Fact]
+        public void ReadsAScheduleFromItsHyphenatedResponse()
+        {
+            int port = FreePort();
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            try
+            {
+                listener.BeginGetContext(result =>
+                {
+                    HttpListenerContext ctx = listener.EndGetContext(result);
+                    byte[] body = System.Text.Encoding.UTF8.GetBytes("<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" +
+                        "<Schedule-GetResponse xmlns=\"urn:RenveLia\"><found>true</found><schedule /></Schedule-GetResponse></soap:Body></soap:Envelope>");
+                    ctx.Response.ContentType = "text/xml; charset=utf-8";
+                    ctx.Response.OutputStream.Write(body, 0, body.Length);
+                    ctx.Response.Close();
+                }, null);
+                RenveLia client = new RenveLia { Url = "http://127.0.0.1:" + port + "/RenveLia" };
+                Schedule schedule;
+                ScheduleLine[] lines;
+                Assert.True(client.ScheduleGet(7, out schedule, out lines));
+                Assert.NotNull(schedule);
+            }
+            finally
+            {
+                listener.Close();
             }
         }
     }

@@ -98,6 +98,29 @@ namespace BackEnd.Tests.garriRio.Service
         }
 
         [Fact]
+        public void SitesAreMovedToAnotherCalendarEvenFromADeletedOne()
+        {
+            uint first = (uint)JObject.Parse(AddCalendar("First", 0, CalendarGoingOnNow("UTC")))["Id"];
+            uint second = (uint)JObject.Parse(AddCalendar("Second", 0, CalendarGoingOnNow("UTC")))["Id"];
+            Func<uint, bool> used = id => (bool)JArray.Parse(Send("GET", "allcalendars")).First(c => (uint)c["Id"] == id)["Used"];
+            Send("POST", "assigncalendars?calendarid=" + first + "&siteids=1,2&oldcalendarids=0,0");
+
+            Send("POST", "assigncalendars?calendarid=" + second + "&siteids=1&oldcalendarids=" + first);
+            Assert.True(used(first));
+            Send("POST", "assigncalendars?calendarid=" + second + "&siteids=2&oldcalendarids=" + first);
+            Assert.False(used(first));
+            Assert.True(used(second));
+
+            Send("DELETE", "deletecalendars?ids=" + second);
+            var moved = JArray.Parse(Send("POST", "assigncalendars?calendarid=" + first + "&siteids=1&oldcalendarids=" + second));
+            Assert.Equal(first, (uint)moved.Single()["CalendarData"]["Id"]);
+            Assert.Equal(first, (uint)JArray.Parse(Send("GET", "assignedcalendars")).Single(a => (uint)a["SiteData"]["Id"] == 1)["CalendarData"]["Id"]);
+
+            Send("DELETE", "unassigncalendars?siteids=1,2&calendarids=" + first + "," + second);
+            Send("DELETE", "deletecalendars?ids=" + first);
+        }
+
+        [Fact]
         public void CalendarIsAssignedToSitesOverridesThemAndIsUnassignedAndDeleted()
         {
             uint id = (uint)JObject.Parse(AddCalendar("Opening", 0, CalendarGoingOnNow("UTC")))["Id"];

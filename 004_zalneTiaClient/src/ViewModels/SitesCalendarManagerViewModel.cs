@@ -389,6 +389,7 @@ namespace zalneTia.Client.ViewModels {
                         this.CalendarsDescription = Resources.Res_NoAssignedCalendars;
                     }));
                     this.CalendarsDescription = Resources.Res_NoAssignedCalendars;
+                    this.Connected = true;
                     return;
                 }
                 // Site ids map to site names. An empty map ends the flow with a message, and no
@@ -399,6 +400,7 @@ namespace zalneTia.Client.ViewModels {
                         CommonUtils.DisplayUserMessage(ImageType.ImageInformation, Resources.Res_Information, Resources.Res_NoSites);
                         this.CalendarsDescription = Resources.Res_NoAssignedCalendars;
                     }));
+                    this.Connected = true;
                     return;
                 }
                 // The dialog has to be built on the UI thread. Assigning then runs on a new worker
@@ -630,6 +632,7 @@ namespace zalneTia.Client.ViewModels {
                     this.parentWindow.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(() => {
                         CommonUtils.DisplayUserMessage(ImageType.ImageFailure, Resources.Res_Error, Resources.Res_NoConnection);
                     }));
+                    this.Connected = true;
                     return;
                 }
                 List<AssignData> calendarsInfo = JsonConvert.DeserializeObject<List<AssignData>>(response.Content);

@@ -192,21 +192,22 @@ namespace garriRio.Client.ViewModels
                 // Each request gets a fresh client and cookie container, so no cookies carry over
                 // between calls. Redirects are not followed, so a redirect reply is handled like
                 // any other body.
+                DeviceInfo editedDevice = this.SelectedDevice;
                 CookieContainer container = new CookieContainer();
                 RestClient client = new RestClient(CommonUtils.WebServiceAddress);
                 client.FollowRedirects = false;
                 client.CookieContainer = container;
-                string resourceStr = "/editdevice?url=" + _deviceSettings.IPAddress + "&user=" + _deviceSettings.User + "&pass=" + _deviceSettings.Password + "&name=" + _deviceSettings.DeviceName;
+                string resourceStr = "/editdevice?url=" + Uri.EscapeDataString(_deviceSettings.IPAddress) + "&user=" + Uri.EscapeDataString(_deviceSettings.User) + "&pass=" + Uri.EscapeDataString(_deviceSettings.Password) + "&name=" + Uri.EscapeDataString(_deviceSettings.DeviceName);
                 // The password is masked in the log. For example,
                 // "/editdevice?url=dev1&user=admin&pass=abc&name=Gate" is logged as
                 // "/editdevice?url=dev1&user=admin&pass=***&name=Gate".
-                s_log.Info("Update Device: " + resourceStr.Replace("&pass=" + _deviceSettings.Password, "&pass=***"));
+                s_log.Info("Update Device: " + resourceStr.Replace("&pass=" + Uri.EscapeDataString(_deviceSettings.Password), "&pass=***"));
                 RestRequest request = new RestRequest(resourceStr, Method.POST);
                 IRestResponse response = client.Execute(request);
                 this.LocalCursor = Cursors.Arrow;
-                // Any reply body containing "error", in any letter case, counts as failure. The
+                // Any reply body that is not a JSON object (the device) counts as failure. The
                 // message box is posted to the UI thread.
-                if (response.Content.ToLower().Contains("error"))
+                if (!response.Content.StartsWith("{"))
                 {
                     parentWindow.Dispatcher.BeginInvoke(DispatcherPriority.Normal, (System.Action)(() =>
                     {
@@ -220,15 +221,15 @@ namespace garriRio.Client.ViewModels
                 DeviceInfo deviceInfo = JsonConvert.DeserializeObject<DeviceInfo>(response.Content);
                 if (deviceInfo != null)
                 {
-                    // The selected item is updated in place on the UI thread, so no entry in
-                    // Devices is replaced. DeviceEdited listeners receive the server's copy, not
-                    // the list item.
+                    // The item selected when the request was made is updated in place on the UI
+                    // thread, so no entry in Devices is replaced. DeviceEdited listeners receive
+                    // the server's copy, not the list item.
                     parentWindow.Dispatcher.BeginInvoke(DispatcherPriority.Normal, (System.Action)(() =>
                         {
-                            this.SelectedDevice.DeviceUser = deviceInfo.DeviceUser;
-                            this.SelectedDevice.DevicePassword = deviceInfo.DevicePassword;
-                            this.SelectedDevice.DeviceName = deviceInfo.DeviceName;
-                            this.SelectedDevice.Ports = deviceInfo.Ports;
+                            editedDevice.DeviceUser = deviceInfo.DeviceUser;
+                            editedDevice.DevicePassword = deviceInfo.DevicePassword;
+                            editedDevice.DeviceName = deviceInfo.DeviceName;
+                            editedDevice.Ports = deviceInfo.Ports;
                             if (DeviceEdited != null)
                                 DeviceEdited(this, new DeviceInfoEventArgs(deviceInfo));
                             s_log.Info("Device was updated successfully");
@@ -239,6 +240,10 @@ namespace garriRio.Client.ViewModels
             {
                 LocalCursor = Cursors.Arrow;
                 s_log.Error("Update device error: ", ex);
+                parentWindow.Dispatcher.BeginInvoke(DispatcherPriority.Normal, (System.Action)(() =>
+                {
+                    CommonUtils.DisplayUserMessage(ImageType.ImageFailure, Properties.Resources.Res_Error, Properties.Resources.Res_ErrorUpdateDevice);
+                }));
             }
         }
 
@@ -279,12 +284,12 @@ namespace garriRio.Client.ViewModels
                 RestClient client = new RestClient(CommonUtils.WebServiceAddress);
                 client.FollowRedirects = false;
                 client.CookieContainer = container;
-                string resourceStr = "/device?url=" + _deviceSettings.IPAddress + "&user=" + _deviceSettings.User + "&pass=" + _deviceSettings.Password + "&name=" + _deviceSettings.DeviceName;
-                s_log.Info("Add Device: " + resourceStr.Replace("&pass=" + _deviceSettings.Password, "&pass=***"));
+                string resourceStr = "/device?url=" + Uri.EscapeDataString(_deviceSettings.IPAddress) + "&user=" + Uri.EscapeDataString(_deviceSettings.User) + "&pass=" + Uri.EscapeDataString(_deviceSettings.Password) + "&name=" + Uri.EscapeDataString(_deviceSettings.DeviceName);
+                s_log.Info("Add Device: " + resourceStr.Replace("&pass=" + Uri.EscapeDataString(_deviceSettings.Password), "&pass=***"));
                 RestRequest request = new RestRequest(resourceStr, Method.POST);
                 IRestResponse response = client.Execute(request);
                 LocalCursor = Cursors.Arrow;
-                if (response.Content.ToLower().Contains("error"))
+                if (!response.Content.StartsWith("{"))
                 {
                     parentWindow.Dispatcher.BeginInvoke(DispatcherPriority.Normal, (System.Action)(() =>
                     {
@@ -311,6 +316,10 @@ namespace garriRio.Client.ViewModels
             {
                 LocalCursor = Cursors.Arrow;
                 s_log.Error("Add device error: ", ex);
+                parentWindow.Dispatcher.BeginInvoke(DispatcherPriority.Normal, (System.Action)(() =>
+                {
+                    CommonUtils.DisplayUserMessage(ImageType.ImageFailure, Properties.Resources.Res_Error, Properties.Resources.Res_ErrorAddDevice);
+                }));
             }
         }
 
@@ -341,11 +350,14 @@ namespace garriRio.Client.ViewModels
         {
             try
             {
+                // The device is kept in a local before the request, so a selection changed while
+                // it is pending does not change which device is removed from the list.
+                DeviceInfo deletedDevice = SelectedDevice;
                 CookieContainer container = new CookieContainer();
                 RestClient client = new RestClient(CommonUtils.WebServiceAddress);
                 client.FollowRedirects = false;
                 client.CookieContainer = container;
-                string resourceStr = "/deletedevice?url=" + SelectedDevice.DeviceIP;
+                string resourceStr = "/deletedevice?url=" + Uri.EscapeDataString(deletedDevice.DeviceIP);
                 s_log.Info("Delete Device: " + resourceStr);
                 RestRequest request = new RestRequest(resourceStr, Method.POST);
                 IRestResponse response = client.Execute(request);
@@ -357,10 +369,7 @@ namespace garriRio.Client.ViewModels
                 {
                     parentWindow.Dispatcher.BeginInvoke(DispatcherPriority.Normal, (System.Action)(() =>
                         {
-                            // The device is kept in a local before Remove, so the event carries
-                            // the removed device even if removal changes SelectedDevice.
-                            DeviceInfo deletedDevice = SelectedDevice;
-                            this.Devices.Remove(this.SelectedDevice);
+                            this.Devices.Remove(deletedDevice);
                             if (DeviceDeleted != null)
                                 DeviceDeleted(this, new DeviceInfoEventArgs(deletedDevice));
                             s_log.Info("Device was deleted successfully");
@@ -378,6 +387,10 @@ namespace garriRio.Client.ViewModels
             {
                 LocalCursor = Cursors.Arrow;
                 s_log.Error("Delete device error: ", ex);
+                parentWindow.Dispatcher.BeginInvoke(DispatcherPriority.Normal, (System.Action)(() =>
+                {
+                    CommonUtils.DisplayUserMessage(ImageType.ImageFailure, Properties.Resources.Res_Error, Properties.Resources.Res_ErrorDeleteDevice);
+                }));
             }
         }
 

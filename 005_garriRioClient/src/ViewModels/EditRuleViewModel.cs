@@ -226,7 +226,8 @@ namespace garriRio.Client.ViewModels
                     }
                 }
                 // Ports are looked up from the chosen description strings. If two ports share a
-                // description, the first in list order wins. No match throws into the catch below.
+                // description, the first in list order wins. No match throws into the catch below,
+                // which tells the operator.
                 this.SelectedInput = this.InputPorts.First(p => p.Description == SelectedInputStr);
                 this.SelectedOutput = this.OutputPorts.First(p => p.Description == SelectedOutputStr);
 
@@ -275,6 +276,10 @@ namespace garriRio.Client.ViewModels
             {
                 LocalCursor = Cursors.Arrow;
                 s_log.Error("Update rule error: ", ex);
+                _parentWindow.Dispatcher.BeginInvoke(DispatcherPriority.Normal, (System.Action)(() =>
+                {
+                    CommonUtils.DisplayUserMessage(ImageType.ImageFailure, Properties.Resources.Res_Error, Properties.Resources.Res_ErrorUpdateRule);
+                }));
             }
         }
 
