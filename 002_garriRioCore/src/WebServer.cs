@@ -519,10 +519,7 @@ namespace garriRio.Core
                         {
                             ruleInfo.InputId = Convert.ToInt32(row["InputPortId"]);
                             ruleInfo.OutputId = Convert.ToInt32(row["OutputPortId"]);
-                            lock (InputPort_RulesToActivate_Dictionary)
-                            {
-                                UpdateInputsDictionary(ruleInfo);
-                            }
+                            UpdateInputsDictionary(ruleInfo);
                         }
                     }
                     catch (Exception ex)
@@ -1046,10 +1043,7 @@ namespace garriRio.Core
                     ruleInfo.InputId = inputIdInt;
                     ruleInfo.OutputId = outputIdInt;
                     success &= UpdateRuleInDB(ruleInfo);
-                    lock (InputPort_RulesToActivate_Dictionary)
-                    {
-                        UpdateInputsDictionary(ruleInfo);
-                    }
+                    UpdateInputsDictionary(ruleInfo);
                     if (inputIdInt == 0)
                     {
                         rulesUpdate.Add(ruleInfo.RuleId);
@@ -1087,30 +1081,33 @@ namespace garriRio.Core
 
         private void UpdateInputsDictionary(RuleInfo ruleInfo)
         {
-            if (ruleInfo.InputId != 0)
+            lock (InputPort_RulesToActivate_Dictionary)
             {
-                if (InputPort_RulesToActivate_Dictionary.ContainsKey(ruleInfo.InputId))
+                if (ruleInfo.InputId != 0)
                 {
-                    var rules = InputPort_RulesToActivate_Dictionary[ruleInfo.InputId].RuleList;
-                    if (!rules.Contains(ruleInfo.RuleId))
+                    if (InputPort_RulesToActivate_Dictionary.ContainsKey(ruleInfo.InputId))
                     {
-                        rules.Add(ruleInfo.RuleId);
+                        var rules = InputPort_RulesToActivate_Dictionary[ruleInfo.InputId].RuleList;
+                        if (!rules.Contains(ruleInfo.RuleId))
+                        {
+                            rules.Add(ruleInfo.RuleId);
+                        }
+                    }
+                    else
+                    {
+                        var newRuleList = new List<uint>();
+                        newRuleList.Add(ruleInfo.RuleId);
+                        InputPort_RulesToActivate_Dictionary.Add(ruleInfo.InputId,
+                                new InputPortConfig(newRuleList, -1));
                     }
                 }
-                else
+                foreach (var entry in InputPort_RulesToActivate_Dictionary)
                 {
-                    var newRuleList = new List<uint>();
-                    newRuleList.Add(ruleInfo.RuleId);
-                    InputPort_RulesToActivate_Dictionary.Add(ruleInfo.InputId,
-                            new InputPortConfig(newRuleList, -1));
-                }
-            }
-            foreach (var entry in InputPort_RulesToActivate_Dictionary)
-            {
-                if (ruleInfo.InputId != entry.Key && entry.Value.RuleList.Contains(ruleInfo.RuleId))
-                {
-                    var rules = entry.Value.RuleList;
-                    rules.Remove(ruleInfo.RuleId);
+                    if (ruleInfo.InputId != entry.Key && entry.Value.RuleList.Contains(ruleInfo.RuleId))
+                    {
+                        var rules = entry.Value.RuleList;
+                        rules.Remove(ruleInfo.RuleId);
+                    }
                 }
             }
         }
