@@ -241,11 +241,13 @@ namespace garriRio.Core
             try
             {
                 // The registration is made once, on first use, and its token is reused on every
-                // poll until a failure clears it.
+                // poll until a failure clears it. A new registration may be at another server,
+                // which numbers its events afresh, so the event id filter starts afresh with it.
                 if (this._eventsRegisterData == null)
                 {
                     EventRegisterConfiguration config = new EventRegisterConfiguration();
                     this._eventsRegisterData = this.RenveLiaWrapper.WSRenveLia.EventRegister(config);
+                    this._lastEventId = 0;
                 }
                 string[] lastEvents = this.RenveLiaWrapper.WSRenveLia.EventGetLatest(this._eventsRegisterData.Token);
                 if (lastEvents != null && lastEvents.Length > 0)
@@ -280,9 +282,9 @@ namespace garriRio.Core
                 try
                 {
                     VIEvent_Notification eventInfo = (VIEvent_Notification)mySerializer.Deserialize(s);
-                    // Only events whose EventID is greater than _lastEventId are passed to
-                    // listeners, and each one passed becomes the last. The others are dropped here
-                    // but still reach the log line below.
+                    // Only events whose EventID is greater than _lastEventId, the last one passed
+                    // since the registration, are passed to listeners, and each one passed becomes
+                    // the last. The others are dropped here but still reach the log line below.
                     if (eventInfo.EventID > this._lastEventId)
                     {
                         this._lastEventId = eventInfo.EventID;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using garriRio.Core;
@@ -43,6 +44,40 @@ namespace BackEnd.Tests.garriRio.Core
                 LogManager.GetRepository().ResetConfiguration();
                 manager.CloseRenveLia();
                 gateway.Stop();
+            }
+        }
+
+        /// <summary>
+        /// The backup numbers its events from 1, below the last id the primary gave: after the
+        /// fail-over its events are passed on all the same.
+        /// </summary>
+        [Fact]
+        public void AfterTheFailOverAnEventRaisedAtTheBackupReachesTheListener()
+        {
+            int primaryPort = FreePort(), backupPort = FreePort();
+            var primary = StartGateway(primaryPort);
+            var backup = StartGateway(backupPort);
+            var manager = new WebServerManager();
+            var received = new List<uint>();
+            manager.EventReceived += (sender, args) => received.Add(args.Event.RuleId);
+            try
+            {
+                manager.Login("127.0.0.1", "127.0.0.1", primaryPort.ToString(), backupPort.ToString(), "admin", "admin", false);
+                manager.StartGettingAnalyticsEvents();
+                new WebClient().DownloadString("http://127.0.0.1:" + primaryPort + "/control/raise?ruleId=1");
+                new WebClient().DownloadString("http://127.0.0.1:" + primaryPort + "/control/raise?ruleId=2");
+                Assert.True(WaitFor(() => received.Count == 2));
+
+                primary.Stop();
+                new WebClient().DownloadString("http://127.0.0.1:" + backupPort + "/control/raise?ruleId=4");
+                Assert.True(WaitFor(() => received.Contains(4)));
+                Assert.True(manager.RenveLiaWrapper.IsConnectedToSecondaryServer);
+            }
+            finally
+            {
+                manager.CloseRenveLia();
+                primary.Stop();
+                backup.Stop();
             }
         }
     }
