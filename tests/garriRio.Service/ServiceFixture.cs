@@ -31,7 +31,7 @@ namespace BackEnd.Tests.garriRio.Service
         public ServiceFixture()
         {
             string dir = Path.GetDirectoryName(typeof(Service1).Assembly.Location);
-            File.Copy(Path.Combine(dir, "..", "..", "..", "003_garriRioService", "garriRioSQL.sqlite"), Path.Combine(dir, "garriRioSQL.sqlite"), true);
+            File.Copy(Path.Combine(dir, "..", "..", "..", "garriRio.Service", "garriRioSQL.sqlite"), Path.Combine(dir, "garriRioSQL.sqlite"), true);
             Gateway = new global::GatewayStub.GatewayStub(8081, Path.Combine(dir, "gateway.xml"));
             Gateway.Start();
             Device.Start();
