@@ -31,7 +31,7 @@ namespace SQLiteWrapper
     public class DbWrapper
     {
         private static SQLiteConnection _connection;
-        private const string DB_FILE_EXTENSTION = ".sqlite";
+        private const string DB_FILE_EXTENSION = ".sqlite";
         public static string DBName { get; set; }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace SQLiteWrapper
         /// <summary>
         /// If True database was found.
         /// </summary>
-        public static bool DbExist => File.Exists(DBName + DB_FILE_EXTENSTION);
+        public static bool DbExist => File.Exists(DBName + DB_FILE_EXTENSION);
 
         /// <summary>
         /// Connects with sqlite database file. Returns NoError when connected, DbFileExist when the database file is missing and UnknownError when opening the connection failed.
@@ -65,7 +65,7 @@ namespace SQLiteWrapper
             DBName = dbName;
             try
             {
-                if (!File.Exists(DBName + DB_FILE_EXTENSTION))
+                if (!File.Exists(DBName + DB_FILE_EXTENSION))
                 {
                     return Error.DbFileExist;
                 }
@@ -74,7 +74,7 @@ namespace SQLiteWrapper
                 // relative name resolves against the working directory. An earlier connection is
                 // closed first.
                 _connection?.Dispose();
-                _connection = new SQLiteConnection("Data Source=" + DBName + DB_FILE_EXTENSTION + ";Version=3;");
+                _connection = new SQLiteConnection("Data Source=" + DBName + DB_FILE_EXTENSION + ";Version=3;");
                 _connection.Open();
                 return Error.NoError;
             }
@@ -111,11 +111,8 @@ namespace SQLiteWrapper
             ds = new DataSet();
             try
             {
-                using (SQLiteCommand command = new SQLiteCommand(_connection))
-                {
-                    SQLiteDataAdapter dataAdapter = new SQLiteDataAdapter(query, _connection);
-                    dataAdapter.Fill(ds);
-                }
+                SQLiteDataAdapter dataAdapter = new SQLiteDataAdapter(query, _connection);
+                dataAdapter.Fill(ds);
                 return Error.NoError;
             }
             catch (Exception e)
@@ -142,11 +139,10 @@ namespace SQLiteWrapper
                 {
                     command.CommandText = query;
                     command.CommandType = CommandType.Text;
-                    object temp = command.ExecuteScalar();
                     // Convert.ToInt32 turns a null result (no rows) into 0, while a DBNull result
                     // or a value outside the int range throws and is reported as
                     // FailedExecutingQuery.
-                    id = Convert.ToInt32(temp);
+                    id = Convert.ToInt32(command.ExecuteScalar());
                 }
                 return Error.NoError;
             }
