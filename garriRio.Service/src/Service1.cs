@@ -58,8 +58,8 @@ namespace garriRio.Service
                 string inputStatusInterval = configMap.AppSettings.Settings["InputStatusInterval"].Value;
                 int checkInterval = Convert.ToInt32(inputStatusInterval);
 
-                string index = configMap.AppSettings.Settings["DeactivateRulesWhenPortIs"].Value;
-                int deactivateIndex = Convert.ToInt32(index);
+                string deactivateState = configMap.AppSettings.Settings["DeactivateRulesWhenPortIs"].Value;
+                int deactivateRulesWhenPortIs = Convert.ToInt32(deactivateState);
 
                 string outputState = configMap.AppSettings.Settings["OutputNormalState"].Value;
                 int normalState = Convert.ToInt32(outputState);
@@ -68,14 +68,14 @@ namespace garriRio.Service
                 GatewayConfig lbsServerSetting = new GatewayConfig
                 {
                     PrimaryServerIP = ip,
-                    PrimaryServerPort = (int.Parse(port)),
+                    PrimaryServerPort = int.Parse(port),
                     BackupServerIP = backupIp,
                     BackupServerPort = int.Parse(backupPort),
                     UserName = userName,
                     Password = userPassword,
                     OutputDuration = timeout,
                     InputStatusInterval = checkInterval,
-                    DeactivateRulesWhenPortIs = deactivateIndex,
+                    DeactivateRulesWhenPortIs = deactivateRulesWhenPortIs,
                     OutputNormalState = normalState
                 };
 
