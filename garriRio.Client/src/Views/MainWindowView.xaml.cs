@@ -20,12 +20,12 @@ namespace garriRio.Client.Views
             var mainWindowViewModel = new MainWindowViewModel(this);
             // Subscribe before assigning DataContext so a close request raised during binding is
             // not missed.
-            mainWindowViewModel.EventProxyManager.CloseApp += VMSManagerControl_CloseApp;
+            mainWindowViewModel.EventProxyManager.CloseApp += EventProxyManager_CloseApp;
 
             DataContext = mainWindowViewModel;
         }
 
-        private void VMSManagerControl_CloseApp(object sender, System.EventArgs e)
+        private void EventProxyManager_CloseApp(object sender, System.EventArgs e)
         {
             Close();
         }
