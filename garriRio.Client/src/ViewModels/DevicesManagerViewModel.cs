@@ -90,9 +90,9 @@ namespace garriRio.Client.ViewModels
         /// unchanged; the DeviceInfo items themselves are shared. A null sequence gives an empty
         /// list.
         /// </summary>
-        public DevicesManagerViewModel(Window mainWindow, IEnumerable<DeviceInfo> devices)
+        public DevicesManagerViewModel(Window parentView, IEnumerable<DeviceInfo> devices)
         {
-            parentWindow = mainWindow;
+            parentWindow = parentView;
             this.Devices = new ObservableCollection<DeviceInfo>();
             if (devices != null)
             {
