@@ -10,9 +10,9 @@ namespace zalneTia.Client.ViewModels
     /// </summary>
     class UserMessageViewModel
     {
-        private RelayCommand _cancelCmmand;
+        private RelayCommand _cancelCommand;
         private RelayCommand _cancelYesNoCommand;
-        private RelayCommand _okComman;
+        private RelayCommand _okCommand;
         private RelayCommand _yesCommand;
         private RelayCommand _noCommand;
 
@@ -54,7 +54,7 @@ namespace zalneTia.Client.ViewModels
             {
                 // Each command is created on first access and reused afterwards, so bindings
                 // always receive the same instance.
-                return _cancelCmmand ?? (_cancelCmmand = new RelayCommand(param => this.Cancel()));
+                return _cancelCommand ?? (_cancelCommand = new RelayCommand(param => this.Cancel()));
             }
         }
 
@@ -70,7 +70,7 @@ namespace zalneTia.Client.ViewModels
         {
             get
             {
-                return _okComman ?? (_okComman = new RelayCommand(param => this.OK()));
+                return _okCommand ?? (_okCommand = new RelayCommand(param => this.OK()));
             }
         }
 
