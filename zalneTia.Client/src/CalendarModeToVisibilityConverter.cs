@@ -21,7 +21,7 @@ namespace zalneTia.Client
             return (CalendarSettingsMode)value == CalendarSettingsMode.OnlineMode ? Visibility.Visible : Visibility.Collapsed;
         }
 
-        public object ConvertBack(object value, Type targetTypes, object parameter, CultureInfo culture)
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             return null;
         }

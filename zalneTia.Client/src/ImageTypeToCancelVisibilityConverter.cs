@@ -25,7 +25,7 @@ namespace zalneTia.Client
         /// <summary>
         /// One-way only; nothing converts back.
         /// </summary>
-        public object ConvertBack(object value, Type targetTypes, object parameter, CultureInfo culture)
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             return null;
         }

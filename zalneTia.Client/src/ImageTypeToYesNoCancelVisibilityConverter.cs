@@ -22,7 +22,7 @@ namespace zalneTia.Client
             return (ImageType)value == ImageType.ImageQueryYesNoCancel ? Visibility.Visible : Visibility.Collapsed;
         }
 
-        public object ConvertBack(object value, Type targetTypes, object parameter, CultureInfo culture)
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             return null;
         }
