@@ -44,7 +44,7 @@ namespace zalneTia.Client
         {
             // Header clicks bubble up as ButtonBase.ClickEvent, so one handler on the grid covers
             // every column.
-            AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler(GridViewColumnHeaderClickedHandler));
+            AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler(ColumnHeaderClickedHandler));
             var collection = Columns;
             if (collection != null)
             {
@@ -101,7 +101,7 @@ namespace zalneTia.Client
         /// </summary>
         SortableDataGridColumn lastSortedOnColumn = null;
         ListSortDirection lastDirection = ListSortDirection.Ascending;
-        private void GridViewColumnHeaderClickedHandler(object sender, RoutedEventArgs e)
+        private void ColumnHeaderClickedHandler(object sender, RoutedEventArgs e)
         {
             var clickedColumn = e.OriginalSource as DataGridColumnHeader;
             if (clickedColumn != null)
