@@ -103,10 +103,10 @@ namespace zalneTia.Client
         ListSortDirection lastDirection = ListSortDirection.Ascending;
         private void ColumnHeaderClickedHandler(object sender, RoutedEventArgs e)
         {
-            var clickedColumn = e.OriginalSource as DataGridColumnHeader;
-            if (clickedColumn != null)
+            var clickedHeader = e.OriginalSource as DataGridColumnHeader;
+            if (clickedHeader != null)
             {
-                var dataGridSortableColumn = clickedColumn.Column as SortableDataGridColumn;
+                var dataGridSortableColumn = clickedHeader.Column as SortableDataGridColumn;
                 if (dataGridSortableColumn != null)
                 {
                     // Columns with neither a property name nor a comparer ignore clicks.
