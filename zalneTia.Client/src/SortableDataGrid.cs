@@ -72,10 +72,9 @@ namespace zalneTia.Client
                     var columnComparer = dataGridSortableColumn.ColumnComparer;
                     if (columnComparer != null)
                     {
-                        var comparerParameter = dataGridSortableColumn.ColumnComparerParameter;
                         // A comparer takes precedence over SortPropertyName here, just as in the
                         // click handler.
-                        Sort(columnComparer, comparerParameter, dataGridSortableColumn.DefaultSortDirection);
+                        Sort(columnComparer, dataGridSortableColumn.ColumnComparerParameter, dataGridSortableColumn.DefaultSortDirection);
                     }
                     else
                     {
@@ -130,8 +129,7 @@ namespace zalneTia.Client
                         var columnComparer = dataGridSortableColumn.ColumnComparer;
                         if (columnComparer != null)
                         {
-                            var comparerParameter = dataGridSortableColumn.ColumnComparerParameter;
-                            Sort(columnComparer, comparerParameter, sortDirection);
+                            Sort(columnComparer, dataGridSortableColumn.ColumnComparerParameter, sortDirection);
                         }
                         else
                         {
@@ -193,8 +191,7 @@ namespace zalneTia.Client
             var dataView = CollectionViewSource.GetDefaultView(ItemsSource);
             if (dataView == null) return;
 
-            var sd = new SortDescription(sortBy, direction);
-            dataView.SortDescriptions.Insert(0, sd);
+            dataView.SortDescriptions.Insert(0, new SortDescription(sortBy, direction));
             dataView.Refresh();
         }
 
