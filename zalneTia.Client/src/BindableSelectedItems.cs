@@ -17,7 +17,6 @@ namespace zalneTia.Client
 
         private static void OnSelectedItemsChanged(DependencyObject sender, DependencyPropertyChangedEventArgs args)
         {
-            var control = ((BindableSelectedItems)sender).AssociatedObject;
         }
 
         public IList SelectedItems
