@@ -208,10 +208,9 @@ namespace zalneTia.Client.ViewModels {
             CommonUtils.UpdateWebServiceSettings(this.ServerAddress, this.ServerPort);
             // The grid is emptied on the UI thread first, because the worker only appends rows.
             this.AssignedCalendars.Clear();
-            ThreadStart startDelegate = new ThreadStart(this.RefreshCalendarsThread);
             // Background threads do not keep the process alive after the window closes. The same
             // pattern is used for every server call here.
-            Thread thread = new Thread(startDelegate) { IsBackground = true };
+            Thread thread = new Thread(this.RefreshCalendarsThread) { IsBackground = true };
             thread.Start();
         }
 
@@ -295,8 +294,7 @@ namespace zalneTia.Client.ViewModels {
         public void UnassignCalendarServer() {
             if (CommonUtils.DisplayUserMessage(ImageType.ImageQueryYesNo, Resources.Res_Warning, string.Format(Resources.Res_AskUnassignCalendar, this.SelectedAssignmentsCount)) == MessageBoxResult.No)
                 return;
-            ThreadStart startDelegate = new ThreadStart(this.UnassignCalendarThread);
-            Thread thread = new Thread(startDelegate) { IsBackground = true };
+            Thread thread = new Thread(this.UnassignCalendarThread) { IsBackground = true };
             thread.Start();
         }
 
@@ -304,8 +302,7 @@ namespace zalneTia.Client.ViewModels {
         /// Gets all sites
         /// </summary>
         private void LoadSites() {
-            ThreadStart startDelegate = new ThreadStart(this.LoadSitesThread);
-            Thread thread = new Thread(startDelegate) { IsBackground = true };
+            Thread thread = new Thread(this.LoadSitesThread) { IsBackground = true };
             thread.Start();
         }
 
@@ -313,8 +310,7 @@ namespace zalneTia.Client.ViewModels {
         /// Gets all assigned calendars to refresh the assigned calendars list
         /// </summary>
         private void LoadAllAssignments() {
-            ThreadStart startDelegate = new ThreadStart(this.LoadAllAssignmentsThread);
-            Thread thread = new Thread(startDelegate) { IsBackground = true };
+            Thread thread = new Thread(this.LoadAllAssignmentsThread) { IsBackground = true };
             thread.Start();
         }
 
@@ -322,8 +318,7 @@ namespace zalneTia.Client.ViewModels {
         /// Gets all calendars
         /// </summary>
         private void LoadAllCalendars() {
-            ThreadStart startDelegate = new ThreadStart(this.LoadAllCalendarsThread);
-            Thread thread = new Thread(startDelegate) { IsBackground = true };
+            Thread thread = new Thread(this.LoadAllCalendarsThread) { IsBackground = true };
             thread.Start();
         }
 
@@ -434,8 +429,7 @@ namespace zalneTia.Client.ViewModels {
                     // the user's answer.
                     dialog.ShowDialog();
                     if (this._assignCalendars.Accepted) {
-                        ThreadStart startDelegate = new ThreadStart(this.AssignCalendarThread);
-                        Thread thread = new Thread(startDelegate) { IsBackground = true };
+                        Thread thread = new Thread(this.AssignCalendarThread) { IsBackground = true };
                         thread.Start();
                     }
 
