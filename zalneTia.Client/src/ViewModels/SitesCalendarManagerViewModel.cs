@@ -412,8 +412,8 @@ namespace zalneTia.Client.ViewModels {
                         // Edit mode sends one old calendar id per selected row, keyed by site. If
                         // two selected rows share a site, the edit is refused before the dialog
                         // opens.
-                        IEnumerable<IGrouping<uint, AssignData>> duplicatedAsgData = selAssignedCalendars.GroupBy(s => s.SiteData.Id);
-                        foreach (IGrouping<uint, AssignData> asg in duplicatedAsgData) {
+                        IEnumerable<IGrouping<uint, AssignData>> assignmentsBySite = selAssignedCalendars.GroupBy(s => s.SiteData.Id);
+                        foreach (IGrouping<uint, AssignData> asg in assignmentsBySite) {
                             if (asg.Count() > 1) {
                                 CommonUtils.DisplayUserMessage(ImageType.ImageInformation, Resources.Res_Information, Resources.Res_MultipleAssignments);
                                 return;
