@@ -10,7 +10,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Mail;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -78,12 +77,10 @@ namespace garriRio.Core
             set;
         }
 
-        private string eventImageFile;
         private Queue<string> _eventImagesNotDeleted;
         private object lockImagesObject = new object();
         private object refreshLockObj = new object();
 
-        private Attachment _attachment;
         private DataSet rulesDataSet;
         private Timer _CheckPortsTimer;
         private Timer _RunSiteCalendar;
