@@ -444,8 +444,6 @@ namespace garriRio.Core
 
         private void AddRule(WSManager.RenveLia.SiteEx[] sites, WSManager.RenveLia.Rule rule)
         {
-            var lbsSection = string.Empty;
-            var lbsServer = string.Empty;
             foreach (var site in sites)
             {
                 if (site.agents != null)
@@ -1111,7 +1109,6 @@ namespace garriRio.Core
 
         private void _CheckPortsTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            int tId = Thread.CurrentThread.ManagedThreadId;
             try
             {
                 if (!Ports.Any() || !Devices.Any())
@@ -2156,7 +2153,6 @@ namespace garriRio.Core
                 return false;
             }
             device.Id = deviceId;
-            int index = 0;
             foreach (var port in device.Ports)
             {
                 port.DeviceId = deviceId;
@@ -2179,7 +2175,6 @@ namespace garriRio.Core
                 {
                     device.NumOutputs += 1;
                 }
-                index++;
 
             }
 
