@@ -625,7 +625,7 @@ namespace garriRio.Core
                                             var siteIds = sIds.Split(',');
                                             var oldCalendarIdsArr = oldCalendarIds.Split(',');
                                             UpdatedData.Clear();
-                                            var bError = true;
+                                            var success = true;
                                             for (int i = 0; i < siteIds.Count(); i++)
                                             {
                                                 var sId = siteIds[i];
@@ -634,14 +634,14 @@ namespace garriRio.Core
                                                 {
                                                     continue;
                                                 }
-                                                bError = AssignCalendar(sId, calendarId, oldCalendarId);
-                                                if (!bError)
+                                                success = AssignCalendar(sId, calendarId, oldCalendarId);
+                                                if (!success)
                                                 {
                                                     result = JsonConvert.SerializeObject("Error assign calendars to site", serializerSettings);
                                                     break;
                                                 }
                                             }
-                                            if (!bError)
+                                            if (!success)
                                             {
                                                 break;
                                             }
@@ -843,7 +843,7 @@ namespace garriRio.Core
                                             }
                                             var siteIds = sIds.Split(',');
                                             var oldCalendarIds = calendarIds.Split(',');
-                                            var bError = true;
+                                            var success = true;
                                             for (int i = 0; i < siteIds.Count(); i++)
                                             {
                                                 var sId = siteIds[i];
@@ -852,14 +852,14 @@ namespace garriRio.Core
                                                 {
                                                     continue;
                                                 }
-                                                bError = UnassignCalendar(sId, oldCalendarId);
-                                                if (!bError)
+                                                success = UnassignCalendar(sId, oldCalendarId);
+                                                if (!success)
                                                 {
                                                     result = JsonConvert.SerializeObject("Error unassign calendar from site", serializerSettings);
                                                     break;
                                                 }
                                             }
-                                            if (!bError)
+                                            if (!success)
                                             {
                                                 break;
                                             }
@@ -868,7 +868,7 @@ namespace garriRio.Core
                                             {
                                                 _RunSiteCalendar.Stop();
                                             }
-                                            result = JsonConvert.SerializeObject(bError, serializerSettings);
+                                            result = JsonConvert.SerializeObject(success, serializerSettings);
                                             break;
                                         case "deletecalendars":
                                             var ids = HttpUtility.ParseQueryString(ctx.Request.Url.Query).Get("ids");
