@@ -2242,7 +2242,7 @@ namespace garriRio.Core
             string query = "select RuleId from RulesConfiguration where RuleId = " + rule.RuleId;
             int ruleId;
             Error error = DbWrapper.ExecuteScalar(query, out ruleId);
-            string errString = string.Empty;
+            string updateQuery = string.Empty;
             if (error != Error.NoError)
             {
                 s_log.Debug("failed to get rule " + rule.RuleName + " from DB");
@@ -2253,22 +2253,22 @@ namespace garriRio.Core
                 {
                     return true;
                 }
-                errString = "insert into RulesConfiguration (RuleId,InputPortId,OutputPortId) values('" +
+                updateQuery = "insert into RulesConfiguration (RuleId,InputPortId,OutputPortId) values('" +
                   rule.RuleId + "','" + rule.InputId + "','" + rule.OutputId + "')";
             }
             else
             {
                 if (rule.InputId == 0 && rule.OutputId == 0)
                 {
-                    errString = "DELETE from RulesConfiguration where RuleId='" + rule.RuleId + "'";
+                    updateQuery = "DELETE from RulesConfiguration where RuleId='" + rule.RuleId + "'";
                 }
                 else
                 {
-                    errString = "update RulesConfiguration set InputPortId = '" + rule.InputId +
+                    updateQuery = "update RulesConfiguration set InputPortId = '" + rule.InputId +
                       "', OutputPortId = '" + rule.OutputId + "' where RuleId = " + rule.RuleId;
                 }
             }
-            error = DbWrapper.ExecuteQuery(errString);
+            error = DbWrapper.ExecuteQuery(updateQuery);
             if (error != Error.NoError)
             {
                 s_log.Debug("failed to update rule " + rule.RuleName + " in DB");
