@@ -1746,14 +1746,14 @@ namespace garriRio.Core
             {
                 try
                 {
-                    var calendaraId = Convert.ToUInt32(id);
-                    var item = AllCalendars.First(c => c.Id == calendaraId);
+                    var calendarId = Convert.ToUInt32(id);
+                    var item = AllCalendars.First(c => c.Id == calendarId);
                     if (item != null)
                     {
                         AllCalendars.Remove(item);
                     }
 
-                    var os = Calendars.First(c => c.CalendarId == calendaraId);
+                    var os = Calendars.First(c => c.CalendarId == calendarId);
                     if (os != null)
                     {
                         os.DeleteCalendar();
