@@ -2524,7 +2524,7 @@ namespace garriRio.Core
                                     uint res;
                                     if (uint.TryParse(itemStr, out res))
                                     {
-                                        port.OutputPulseTime = (uint)res;
+                                        port.OutputPulseTime = res;
                                     }
                                     paramFound = true;
                                 }
