@@ -163,8 +163,7 @@ namespace garriRio.Core
         private void SendSitesToOverwrite(IEnumerable<string> sites)
         {
             var siteIds = new List<uint>();
-            var dSites = sites.Distinct();
-            foreach (var site in dSites)
+            foreach (var site in sites.Distinct())
             {
                 SendSiteToOverwrite(site, siteIds, true);
             }
@@ -561,9 +560,7 @@ namespace garriRio.Core
                             try
                             {
                                 var result = string.Empty;
-                                var notTrimText = ctx.Request.Url.AbsolutePath.TrimStart('/');
-
-                                var req = notTrimText.TrimEnd('/').ToLower();
+                                var req = ctx.Request.Url.AbsolutePath.TrimStart('/').TrimEnd('/').ToLower();
 
                                 var serializerSettings = new JsonSerializerSettings
                                 {
