@@ -487,18 +487,14 @@ namespace garriRio.Core
 
         private void AddToRuleList(WSManager.RenveLia.Rule rule, WSManager.RenveLia.VideoSensor sensor, WSManager.RenveLia.SiteEx site)
         {
-            var sensorId = sensor.Id;
-            var sensorName = sensor.Name;
-            var siteId = site.Id;
-            var siteName = site.Name;
             var ruleInfo = new RuleInfo
             {
                 RuleId = rule.Id,
                 RuleName = rule.Name,
-                SensorId = sensorId,
-                SensorName = sensorName,
-                SiteId = siteId,
-                SiteName = siteName,
+                SensorId = sensor.Id,
+                SensorName = sensor.Name,
+                SiteId = site.Id,
+                SiteName = site.Name,
                 IsActive = rule.IsActive
             };
 
