@@ -1524,9 +1524,9 @@ namespace garriRio.Core
                 var calendarsIterator = Calendars.Where(c => c.CalendarId == assignData.CalendarData.Id);
                 if (calendarsIterator.Any())
                 {
-                    var osCalendar = calendarsIterator.First();
-                    osCalendar.AddSite(assignData.SiteData.Id);
-                    assignData.CalendarTimezone = osCalendar.Timezone;
+                    var calendar = calendarsIterator.First();
+                    calendar.AddSite(assignData.SiteData.Id);
+                    assignData.CalendarTimezone = calendar.Timezone;
 
                 }
                 if (oldCalendarId > 0)
@@ -1534,8 +1534,8 @@ namespace garriRio.Core
                     var oldCalendarsIterator = Calendars.Where(c => c.CalendarId == oldCalendarId);
                     if (oldCalendarsIterator.Any())
                     {
-                        var oldOsCalendar = oldCalendarsIterator.First();
-                        oldOsCalendar.DeleteSite(assignData.SiteData.Id);
+                        var oldCalendar = oldCalendarsIterator.First();
+                        oldCalendar.DeleteSite(assignData.SiteData.Id);
                     }
                 }
             }
@@ -1544,8 +1544,8 @@ namespace garriRio.Core
                 var calendarsIterator = AllCalendars.Where(c => c.Id == assignData.CalendarData.Id);
                 if (calendarsIterator.Any())
                 {
-                    var osCalendar = calendarsIterator.First();
-                    osCalendar.Used = true;
+                    var calendarItem = calendarsIterator.First();
+                    calendarItem.Used = true;
                 }
                 if (oldCalendarId > 0)
                 {
@@ -1553,8 +1553,8 @@ namespace garriRio.Core
                     // The old calendar stays used while another site is still assigned to it.
                     if (oldCalendarsIterator.Any() && !AssignData.Any(a => a.CalendarData.Id == oldCalendarId && a.SiteData.Id != assignData.SiteData.Id))
                     {
-                        var oldOsCalendar = oldCalendarsIterator.First();
-                        oldOsCalendar.Used = false;
+                        var oldCalendarItem = oldCalendarsIterator.First();
+                        oldCalendarItem.Used = false;
                     }
                 }
             }
@@ -1746,11 +1746,11 @@ namespace garriRio.Core
                         AllCalendars.Remove(item);
                     }
 
-                    var os = Calendars.First(c => c.CalendarId == calendarId);
-                    if (os != null)
+                    var calendar = Calendars.First(c => c.CalendarId == calendarId);
+                    if (calendar != null)
                     {
-                        os.DeleteCalendar();
-                        Calendars.Remove(os);
+                        calendar.DeleteCalendar();
+                        Calendars.Remove(calendar);
 
                     }
                 }
@@ -1779,8 +1779,8 @@ namespace garriRio.Core
                     var calendarsIterator = Calendars.Where(c => c.CalendarId == cId);
                     if (calendarsIterator.Any())
                     {
-                        var osAssignedCalendar = calendarsIterator.First();
-                        osAssignedCalendar.DeleteSite((uint)sId);
+                        var assignedCalendar = calendarsIterator.First();
+                        assignedCalendar.DeleteSite((uint)sId);
                     }
                 }
                 var assignedCalendarsIterator = AssignData.Where(c => c.CalendarData.Id == cId);
@@ -1954,9 +1954,9 @@ namespace garriRio.Core
                         var calendarsIterator = Calendars.Where(c => c.CalendarId == calendarInfo.CalendarData.Id);
                         if (calendarsIterator.Any())
                         {
-                            var osCalendar = calendarsIterator.First();
-                            osCalendar.AddSite(calendarInfo.SiteData.Id);
-                            calendarInfo.CalendarTimezone = osCalendar.Timezone;
+                            var calendar = calendarsIterator.First();
+                            calendar.AddSite(calendarInfo.SiteData.Id);
+                            calendarInfo.CalendarTimezone = calendar.Timezone;
                         }
                     }
 
@@ -1965,8 +1965,8 @@ namespace garriRio.Core
                         var calendarsIterator = AllCalendars.Where(c => c.Id == calendarInfo.CalendarData.Id);
                         if (calendarsIterator.Any())
                         {
-                            var osCalendar = calendarsIterator.First();
-                            osCalendar.Used = true;
+                            var calendarItem = calendarsIterator.First();
+                            calendarItem.Used = true;
                         }
                     }
 
