@@ -1269,7 +1269,7 @@ namespace garriRio.Core
             var device = Devices.Where(d => d.DeviceIP.ToLower() == deviceAddress.ToLower()).First();
             Devices.Remove(device);
             var portsToRemove = Ports.Where(p => p.DeviceId == device.Id).ToList();
-            RemoveUnrelevantPorts(portsToRemove);
+            RemoveIrrelevantPorts(portsToRemove);
             Ports = Ports.Where(p => p.DeviceId != device.Id).ToList();
             success = RemoveDeviceFromDB(device);
             var serializerSettings = new JsonSerializerSettings
@@ -1280,7 +1280,7 @@ namespace garriRio.Core
             return JsonConvert.SerializeObject(success, serializerSettings);
         }
 
-        private void RemoveUnrelevantPorts(List<PortInfo> PortsToRemove)
+        private void RemoveIrrelevantPorts(List<PortInfo> PortsToRemove)
         {
             foreach (var portInfo in PortsToRemove)
             {
